@@ -4,6 +4,7 @@ using UnityEngine;
 using CUCoreLib.Registries;
 using CUCoreLib.Data;
 using CUCoreLib.Helpers;
+using static Recipes;
 
 namespace ModNamespace
 {
