@@ -29,7 +29,10 @@ namespace Example
                     continue;
                 }
                 Item item = ItemSpawner.Spawn(id, 1f);
-                info.useAction?.Invoke(body, item);
+                if (info.usable)
+                {
+                    info.useAction?.Invoke(body, item);
+                }
                 AmmoScript ammo = item.GetComponent<AmmoScript>();
                 Transform transform = item.transform;
                 Console.WriteLine($"{id}: condition {item.condition}"

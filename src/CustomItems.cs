@@ -380,6 +380,7 @@ namespace ModNamespace
                 weight = 0.2f,
                 value = 12,
 
+                usable = true,
                 destroyAtZeroCondition = true,
                 useAction = (body, item) =>
                 {

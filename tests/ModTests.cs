@@ -41,8 +41,12 @@ namespace Tests
             return body;
         }
 
+        /// <summary>
+        /// Uses the item as the game does, which offers the use only when the item is usable.
+        /// </summary>
         private static void Use(Body body, Item item)
         {
+            Assert.True(ItemRegistry.Items[item.id].usable, $"{item.id} is not usable");
             ItemRegistry.Items[item.id].useAction(body, item);
         }
 
