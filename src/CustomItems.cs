@@ -469,14 +469,14 @@ namespace ModNamespace
             {
                 // Unity's Destroy takes effect at the end of the frame, so childCount and the
                 // child indices stay stable while this loop runs.
-                for (int i = 0; i < base.gameObject.transform.childCount; i++)
+                for (int i = 0; i < gameObject.transform.childCount; i++)
                 {
-                    GameObject gameObject = base.gameObject.transform.GetChild(i).gameObject;
+                    GameObject child = gameObject.transform.GetChild(i).gameObject;
                     // Only direct children are checked; a "Laser" object nested deeper stays in
                     // place.
-                    if (gameObject.name == "Laser")
+                    if (child.name == "Laser")
                     {
-                        UnityEngine.Object.Destroy(gameObject);
+                        UnityEngine.Object.Destroy(child);
                     }
                 }
             }
