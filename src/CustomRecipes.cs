@@ -472,7 +472,7 @@ namespace ModNamespace
 
             // The third upgrade of the same shape: one 'shotgun' and one 'weaponmodkit' give
             // 'shotgunmodded'. No recipe in this file produces 'shotgun'.
-            Recipes.Recipe ShotgunMIT = new Recipe()
+            Recipes.Recipe ShotgunModIT = new Recipe()
             {
                 INT = 14,
                 category = RecipeCategory.WEAPONS,
@@ -503,7 +503,7 @@ namespace ModNamespace
                     }
                 },
             };
-            RecipeRegistry.Register(ShotgunMIT);
+            RecipeRegistry.Register(ShotgunModIT);
 
             // Merges two 'smallmagazine' items and 40f of biochem into one 'smallmagazineplus'
             // with resultCondition 0f. The rifle magazine and shotgun shell upgrades below use the
@@ -985,7 +985,7 @@ namespace ModNamespace
             // The inputs are two plasticchunk, three string and one rope. The cutting entry passes
             // the integer literal 0 to the RecipeItem constructor, which C# converts to 0f, so it
             // matches the 0f used everywhere else.
-            Recipes.Recipe EarmuffsAmp = new Recipe()
+            Recipes.Recipe EarmuffsIT = new Recipe()
             {
                 INT = 512,
                 category = RecipeCategory.WEAPONS,
@@ -1027,7 +1027,7 @@ namespace ModNamespace
                     }
                 },
             };
-            RecipeRegistry.Register(EarmuffsAmp);
+            RecipeRegistry.Register(EarmuffsIT);
 
             // This biochem entry is written differently from every other biochem requirement in
             // the file. It passes 30f to the RecipeItem constructor and sets no minimumCondition,
